@@ -1,0 +1,30 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+public partial class Breaker : MonoBehaviour {
+
+	void OnMouseDown () {
+		// Frees a slot so the portal may spawn again before the fragments are gone.
+		HellPortal.count--;
+		GameObject piece = Instantiate(broken, this.transform.position, this.transform.rotation) as GameObject;
+		List<Transform> parts = new List<Transform>(piece.GetComponentsInChildren<Transform>());
+		parts.Remove(piece.GetComponent<Transform>());
+
+		HellPortal.pieces.Add(parts);
+
+		List<float> times = new List<float>();
+		// Fragments start vanishing after 2 s, each 0.025 s after the last; 40 parts end at 3 s.
+		float currTime = 2f;
+		for(int i = 0; i < parts.Count; ++i) {
+
+			currTime += 0.025f;
+			times.Add(currTime);
+
+		}
+
+		HellPortal.pieceTimes.Add(times);
+
+		Destroy(gameObject);
+	}
+
+}
