@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 
 public partial class Breaker : MonoBehaviour {
+	public GameObject broken;
 
 	void OnMouseDown () {
 		// Frees a slot so the portal may spawn again before the fragments are gone.

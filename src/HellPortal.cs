@@ -2,6 +2,11 @@ using UnityEngine;
 using System.Collections.Generic;
 
 public partial class HellPortal : MonoBehaviour {
+	public static int count;
+	public static List<List<Transform>> pieces;
+	public static List<List<float>> pieceTimes;
+	public GameObject[] box;
+	public int max;
 
 	float time;
 	float elapsed;
