@@ -19,5 +19,5 @@ while((line = Console.ReadLine()) != null) {
 	int.TryParse(line, out int steps);
 	for(int i = 0; i < steps; ++i)
 		hellPortal.SendMessage("FixedUpdate");
-	Console.WriteLine($"boxes: {portal.GetComponentsInChildren<Breaker>().Length}, fragments: {HellPortal.pieces.Sum(p => p.Count)}");
+	Console.WriteLine($"boxes: {portal.GetComponentsInChildren<Breaker>().Length}, parts: {HellPortal.pieces.Sum(p => p.Count)}");
 }

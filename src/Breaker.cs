@@ -10,11 +10,12 @@ public partial class Breaker : MonoBehaviour {
 		GameObject piece = Instantiate(broken, this.transform.position, this.transform.rotation) as GameObject;
 		List<Transform> parts = new List<Transform>(piece.GetComponentsInChildren<Transform>());
 		parts.Remove(piece.GetComponent<Transform>());
+		parts.Add(piece.GetComponent<Transform>());
 
 		HellPortal.pieces.Add(parts);
 
 		List<float> times = new List<float>();
-		// Fragments start vanishing after 2 s, each 0.025 s after the last; 40 parts end at 3 s.
+		// Fragments start vanishing after 2 s, each 0.025 s after the last; 40 parts end at 3 s, then the root.
 		float currTime = 2f;
 		for(int i = 0; i < parts.Count; ++i) {
 
