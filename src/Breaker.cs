@@ -7,7 +7,7 @@ public partial class Breaker : MonoBehaviour {
 	void OnMouseDown () {
 		// Frees a slot so the portal may spawn again before the fragments are gone.
 		HellPortal.count--;
-		GameObject piece = Instantiate(broken, this.transform.position, this.transform.rotation) as GameObject;
+		GameObject piece = Instantiate(broken, this.transform.position, this.transform.rotation);
 		List<Transform> parts = new List<Transform>(piece.GetComponentsInChildren<Transform>());
 		parts.Remove(piece.GetComponent<Transform>());
 		parts.Add(piece.GetComponent<Transform>());
