@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-public partial class Breaker : MonoBehaviour {
+public class Breaker : MonoBehaviour {
 	public GameObject broken;
 
 	void OnMouseDown () {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-public partial class HellPortal : MonoBehaviour {
+public class HellPortal : MonoBehaviour {
 	public static int count;
 	public static List<List<Transform>> pieces;
 	public static List<List<float>> pieceTimes;
